@@ -443,7 +443,7 @@ namespace Reports
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleMst_History.AccId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = SaleMst_History.BookId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = SaleMst_History.AgentId " +
-                        " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst DAccMst  on DAccMst.AccId = SaleMst_History.AccId " +
+                        " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst DAccMst  on DAccMst.AccId = SaleMst_History.DAccId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.HasteMst on HasteMst.HasteId = SaleMst_History.HasteId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst on AreaMst.AreaId = SaleMst_History.AreaId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.DeptMst on DeptMst.DeptId = SaleMst_History.DeptId " +
@@ -1640,8 +1640,10 @@ namespace Reports
 
             base.GetCustomFields(dt);
             
-            // SumRowFieldNames and TitleRows are added to on every Show. The entries added here
-            // follow whatever the base class already holds.
+            // SumRowFieldNames and TitleRows are emptied first, so each Show has only its own
+            // total columns and title rows.
+            SumRowFieldNames.Clear();
+            TitleRows.Clear();
             SumRowGroupColorName = "LightBlue";
             // Each entry is a column name, an aggregate and a format string. With "0.00", a sum of
             // 1234.5 shows as 1234.50.
