@@ -222,7 +222,8 @@ namespace SqlServerStandIn
 
         /// <summary>
         /// Reads every row first and types each column from all its values, since SQLite gives each
-        /// value its own type: a column whose first row holds 0 may hold 12.5 further down.
+        /// value its own type: a column whose first row holds 0 may hold 12.5 further down. A column
+        /// with no values takes its declared type.
         /// </summary>
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
@@ -238,7 +239,9 @@ namespace SqlServerStandIn
                 }
                 for (int i = 0; i < reader.FieldCount; i++)
                 {
-                    table.Columns.Add(reader.GetName(i), ColumnType(rows, i));
+                    // As from SQL Server, an expression with no alias comes without a name (ColumnN).
+                    string name = Regex.IsMatch(reader.GetName(i), @"^\w+$") ? reader.GetName(i) : "";
+                    table.Columns.Add(name, ColumnType(rows, i) ?? reader.GetFieldType(i));
                 }
                 foreach (object[] values in rows)
                 {
@@ -271,7 +274,7 @@ namespace SqlServerStandIn
                     return typeof(object);
                 }
             }
-            return type ?? typeof(object);
+            return type;
         }
 
         private static bool IsNumber(Type type)
