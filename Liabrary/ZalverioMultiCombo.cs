@@ -51,10 +51,16 @@ namespace Liabrary
             {
                 return;
             }
-            row["ColChk"] = Convert.ToInt32(row["ColChk"]) == 1 ? 0 : 1;
+            row["ColChk"] = IsTicked(row) ? 0 : 1;
             // The combo puts the picked row's name in the box after this event, so the ticked names
             // are written once it has done so.
             BeginInvoke(new MethodInvoker(ShowTicked));
+        }
+
+        private static bool IsTicked(object item)
+        {
+            DataRowView row = item as DataRowView;
+            return row != null && Convert.ToInt32(row["ColChk"]) == 1;
         }
 
         private void ShowTicked()
@@ -62,7 +68,7 @@ namespace Liabrary
             List<string> names = new List<string>();
             foreach (object item in Items)
             {
-                if (Convert.ToInt32(((DataRowView)item)["ColChk"]) == 1)
+                if (IsTicked(item))
                 {
                     names.Add(GetItemText(item));
                 }
@@ -77,10 +83,8 @@ namespace Liabrary
             e.DrawBackground();
             if (e.Index >= 0)
             {
-                DataRowView row = Items[e.Index] as DataRowView;
-                bool ticked = row != null && Convert.ToInt32(row["ColChk"]) == 1;
                 CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(e.Bounds.X + 2, e.Bounds.Y + (e.Bounds.Height - 13) / 2),
-                    ticked ? CheckBoxState.CheckedNormal : CheckBoxState.UncheckedNormal);
+                    IsTicked(Items[e.Index]) ? CheckBoxState.CheckedNormal : CheckBoxState.UncheckedNormal);
                 Rectangle textBounds = new Rectangle(e.Bounds.X + 18, e.Bounds.Y, e.Bounds.Width - 18, e.Bounds.Height);
                 TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, textBounds, e.ForeColor,
                     TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
