@@ -910,7 +910,7 @@ namespace Reports
                         ",isnull(PurcMst_History.TAddAmt, 0) TAddAmt" +
                         ", isnull(PurcMst_History.TDiscAmt, 0) TDiscAmt" +
                         ",isnull(PurcMst_History.TDisc1Amt, 0) TDisc1Amt" +
-                        ", isnull(PurcMst_History.TDisc2Amt, 0),isnull(PurcMst_History.TVatAmt, 0),isnull(PurcMst_History.TCessAmt, 0)" +
+                        ", isnull(PurcMst_History.TDisc2Amt, 0) TDisc2Amt,isnull(PurcMst_History.TVatAmt, 0) TVatAmt,isnull(PurcMst_History.TCessAmt, 0) TCessAmt" +
                         ", isnull(PurcMst_History.TSGstAmt, 0) TSGstAmt" +
                         ",isnull(PurcMst_History.TCGstAmt, 0) TCGstAmt" +
                         ", isnull(PurcMst_History.TIGstAmt, 0) TIGstAmt" +
@@ -1212,7 +1212,7 @@ namespace Reports
                         ", case when (isnull(PurcRtnMst_History.MdfBy,0) = 0 OR isnull(PurcRtnMst_History.MdfBy,0) = '') then 'Original' " +
                         " else case when (isnull(PurcRtnMst_History.IsDeleted,0) = 2) then 'Deleted' else 'Modified' end end AuditStatus, " +
                         "  isnull(PurcRtnMst_History.SerialChr, '') SerialChr" +
-                        ",isnull(PurcRtnMst_History.SerialNo, 0),PurcRtnMst_History.SerialDt" +
+                        ",isnull(PurcRtnMst_History.SerialNo, 0) SerialNo,PurcRtnMst_History.SerialDt" +
                         ", isnull(PurcRtnMst_History.Entry, '') Entry" +
                         ",isnull(PurcRtnMst_History.Code, '') Code" +
                         ", isnull(PurcRtnMst_History.TaxType, '') TaxType" +
@@ -1244,9 +1244,9 @@ namespace Reports
                         ",isnull(PurcRtnMst_History.TAddAmt, 0) TAddAmt" +
                         ", isnull(PurcRtnMst_History.TDiscAmt, 0) TDiscAmt" +
                         ",isnull(PurcRtnMst_History.TDisc1Amt, 0) TDisc1Amt" +
-                        ", isnull(PurcRtnMst_History.TDisc2Amt, 0)" +
-                        ",isnull(PurcRtnMst_History.TVatAmt, 0)" +
-                        ",isnull(PurcRtnMst_History.TCessAmt, 0)" +
+                        ", isnull(PurcRtnMst_History.TDisc2Amt, 0) TDisc2Amt" +
+                        ",isnull(PurcRtnMst_History.TVatAmt, 0) TVatAmt" +
+                        ",isnull(PurcRtnMst_History.TCessAmt, 0) TCessAmt" +
                         ",  isnull(PurcRtnMst_History.TSGstAmt, 0) TSGstAmt" +
                         ",isnull(PurcRtnMst_History.TCGstAmt, 0) TCGstAmt" +
                         ", isnull(PurcRtnMst_History.TIGstAmt, 0) TIGstAmt" +
