@@ -399,7 +399,7 @@ namespace Reports
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "RepHistoryData";
             this.Text = "History Data";
-            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.Load += new System.EventHandler(this.RepHistoryData_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();

@@ -36,7 +36,7 @@ namespace Reports
         /// Load runs in three steps: the base combo fill from XML, then this form's lists and
         /// dates, then the default module.
         /// </summary>
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepHistoryData_Load(object sender, EventArgs e)
         {
             // This runs before RepOptionsLoad, so the book and account lists set below are filled
             // after whatever the base fill puts in place.
